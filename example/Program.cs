@@ -18,10 +18,7 @@ public static class Program
         Dictionary<string, MonoBehaviour> scripts = BuildGarage();
         foreach (MonoBehaviour script in scripts.Values)
         {
-            if (script.GetType().GetMethod("Start", Members) != null)
-            {
-                Call(script, "Start", null);
-            }
+            script.GetType().GetMethod("Start", Members)?.Invoke(script, null);
         }
         Print(scripts);
         string line;
